@@ -5,7 +5,7 @@ namespace System
 {
     public class ComputeRichTextBoxClassTests
     {
-        //空行替换为空格，其他行不变
+        //空行替换为空格，其他行不变；相邻的空行各得一个空格
         [Fact]
         public void ReplaceNullLineWithBlankFillsEmptyLines()
         {
@@ -13,6 +13,9 @@ namespace System
             richTextBox1.Text = "a\n\nb\n";
             new ComputeRichTextBoxClass(richTextBox1).ReplaceNullLineWithBlank();
             Assert.Equal(new string[] { "a", " ", "b", " " }, richTextBox1.Lines);
+            richTextBox1.Text = "a\n\n\nb";
+            new ComputeRichTextBoxClass(richTextBox1).ReplaceNullLineWithBlank();
+            Assert.Equal(new string[] { "a", " ", " ", "b" }, richTextBox1.Lines);
         }
         //选中最后一行；-1不改选择
         [Fact]

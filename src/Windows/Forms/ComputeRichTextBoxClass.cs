@@ -122,6 +122,7 @@ namespace System.Windows.Forms
                 if (richTextBox1.Lines[i].Length == 0)
                 {
                     SelectLine(i);
+                    richTextBox1.SelectionLength = 0;
                     richTextBox1.SelectedText = " ";
                 }
             }
