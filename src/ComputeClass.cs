@@ -76,7 +76,7 @@ namespace System
         //是否是浮点数
         public static bool FloatNumber(string s)
         {
-            return (s.ToString().IndexOf(".") != -1 && IsNumber(s));
+            return (s.IndexOf(".") != -1 && IsNumber(s));
         }
         //取后3位小数
         public static double GetWithLastThreePointNumer(double d)
@@ -208,8 +208,7 @@ namespace System
             DataTable dt = new DataTable();
             // This throws on text that DataTable cannot evaluate, so callers test CanCompute
             // first.
-            object r = dt.Compute(expression, null);
-            return r;
+            return dt.Compute(expression, null);
         }
     }
 }
