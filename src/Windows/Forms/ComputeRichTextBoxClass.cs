@@ -131,7 +131,7 @@ namespace System.Windows.Forms
         public int GetNotCorrectFormat(string tmpString)
         {
             int count = 0;
-            int count1 = 0;
+            int commentCount = 0;
             richTextBox1.Text = ComputeClass.TranslateSign(tmpString);
             for (int i = 0; i < richTextBox1.Lines.Length; i++)
             {
@@ -145,10 +145,10 @@ namespace System.Windows.Forms
                 //注释行数
                 if (ComputeClass.IsComments(richTextBox1.Lines[i].Trim()))
                 {
-                    count1 = count1 + 1;
+                    commentCount = commentCount + 1;
                 }
             }
-            return count - count1;
+            return count - commentCount;
         }
     }
 }
